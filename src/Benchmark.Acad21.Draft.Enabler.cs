@@ -139,6 +139,7 @@ internal partial class Module1 {
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void ArrayDelete(void* p0, ulong p1);
 
+	[System.Runtime.InteropServices.DllImport("libc", EntryPoint = "free", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void delete(void* p0, ulong p1);

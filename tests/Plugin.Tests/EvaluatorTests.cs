@@ -84,6 +84,8 @@ public class EvaluatorTests {
 		}
 		Xunit.Assert.Equal("321", Drain(&stack));
 		Module1.DestroyElementStack(&stack);
+		Element* element = (Element*)Module1.@new(24ul);
+		Xunit.Assert.True(Module1.DeleteElement(element, 1u) == element);
 	}
 
 	[Xunit.Fact]
