@@ -87,8 +87,8 @@ internal partial class Module1 {
 		deque[4]++;
 	}
 
-	// Doubles the map (eight slots at first). The blocks from the start offset's index on keep their
-	// index; those before it move up past the old size, where the offsets that wrapped now fall.
+	// Doubles the map (eight slots at first). Each block moves to its offset's index in the doubled map:
+	// the blocks from the start offset's index on come first, then those before it, which wrapped.
 	private static unsafe void GrowMap(std.ea* c) {
 		ulong* deque = (ulong*)c;
 		Element** map = (Element**)deque[1];
@@ -99,8 +99,8 @@ internal partial class Module1 {
 		ConstructMapAllocator(&mapAllocator, GetElementAllocator((std.eb*)c));
 		Element** newMap = AllocateMap(&mapAllocator, grown);
 		ValueConstructMap(newMap, grown, &mapAllocator);
-		CopyMapEntries(map + start, map + size, newMap + start, &mapAllocator, default, default);
-		CopyMapEntries(map, map + start, newMap + size, &mapAllocator, default, default);
+		CopyMapEntries(map + start, map + size, newMap + (deque[3] & (grown - 1ul)), &mapAllocator, default, default);
+		CopyMapEntries(map, map + start, newMap + ((deque[3] + size - start) & (grown - 1ul)), &mapAllocator, default, default);
 		DestroyMapRange(map, map + size, &mapAllocator);
 		DeallocateMap(&mapAllocator, map, size);
 		deque[1] = (ulong)newMap;
