@@ -1359,9 +1359,10 @@ internal partial class Module1 {
 	internal static bool NeedsNativeInitialization() {
 		int needed = default;
 		
-		// Native setup is needed for a process-wide path whose flag acp is unset, or a domain path
-		// whose acv flag is unset while the native startup state is still at its default.
-		if ((aqi() && !acp) || aqj() && !acv && __scrt_current_native_startup_state == default) {
+		// Native setup is needed for a process-wide path whose flag processInitialized is unset, or a
+		// domain path whose nativeInitialized flag is unset while the native startup state is still at
+		// its default.
+		if ((HasProcessWork() && !processInitialized) || HasNativeWork() && !nativeInitialized && __scrt_current_native_startup_state == default) {
 			needed = 1;
 		} else {
 			needed = 0;
@@ -1371,7 +1372,7 @@ internal partial class Module1 {
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool QueryStartupState() {
-		return acn;
+		return nativeStartupComplete;
 	}
 
 	internal static void ResetInitialized() {
@@ -1407,7 +1408,7 @@ internal partial class Module1 {
 		// This text is set before the step runs, so a failure is reported under this stage's
 		// message.
 		SetRootString((en*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		aqm();
+		InitializeProcessAndNative();
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -1425,15 +1426,15 @@ internal partial class Module1 {
 	[System.Security.SecurityCritical]
 	internal static unsafe int UninitializeDefaultDomainCallback(void* cookie) {
 		_exit_callback();
-		// The native C runtime is shut down with _cexit only if acs shows it was started here; the
-		// startup state is then reset so a later load can start it again.
-		acp = false;
-		if (acs) {
+		// The native C runtime is shut down with _cexit only if nativeRuntimeStarted shows it was
+		// started here; the startup state is then reset so a later load can start it again.
+		processInitialized = false;
+		if (nativeRuntimeStarted) {
 			_cexit();
 			__scrt_current_native_startup_state = default;
-			acs = false;
+			nativeRuntimeStarted = false;
 		}
-		acv = false;
+		nativeInitialized = false;
 		return 0;
 	}
 
@@ -1444,12 +1445,12 @@ internal partial class Module1 {
 		// The exchange on unloadStarted lets only the first unload event run the teardown; a
 		// second event finds 1 and does nothing. Nothing is torn down while initialized is 0.
 		if ((initialized != 0) && (System.Threading.Interlocked.Exchange(ref unloadStarted, 1) == 0)) {
-			// acq counts initialized domains; only the caller that brings it to zero runs ard, so
-			// the process-wide teardown runs once, after the last domain.
+			// acq counts initialized domains; only the caller that brings it to zero runs
+			// UninitializeDefaultDomain, so the process-wide teardown runs once, after the last domain.
 			bool lastDomain = (System.Threading.Interlocked.Decrement(ref acq) == 0);
 			UninitializeAppDomain();
 			if (lastDomain) {
-				ard();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1465,7 +1466,7 @@ internal partial class Module1 {
 			bool lastDomain = System.Threading.Interlocked.Decrement(ref acq) == 0;
 			UninitializeAppDomain();
 			if (lastDomain) {
-				ard();
+				UninitializeDefaultDomain();
 			}
 		} catch (System.Exception nestedException) {
 			
@@ -1502,7 +1503,7 @@ internal partial class Module1 {
 				System.Threading.Interlocked.Increment(ref acq);
 				_initialized = true;
 			}
-			ara(c);
+			RunInitializationStages(c);
 		} catch (System.Exception nestedException) {
 			
 			// Cleanup runs only if acq was raised, since it decrements acq; running it otherwise
@@ -1568,10 +1569,10 @@ internal partial class Module1 {
 	[System.Security.SecurityCritical]
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void SetLock(object value) {
-		// The old handle value is discarded before arq stores the new object, so GetLockHandle
-		// sees null until arq sets it.
+		// The old handle value is discarded before AllocateLockHandle stores the new object, so
+		// GetLockHandle sees null until AllocateLockHandle sets it.
 		lockHandle = null;
-		arq(value);
+		AllocateLockHandle(value);
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -1580,7 +1581,7 @@ internal partial class Module1 {
 	internal static bool HasLock() {
 		int present = default;
 		
-		if (arr() == null) {
+		if (GetLock() == null) {
 			present = 0;
 		} else {
 			present = 1;
@@ -1607,20 +1608,20 @@ internal partial class Module1 {
 		// negative and leaves the lock in place.
 		lockRefCount = (lockRefCount + -1);
 		if (lockRefCount == 0) {
-			ars();
+			FreeLockHandle();
 		}
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
 	internal static void EnterLock() {
-		System.Threading.Monitor.Enter(arr());
+		System.Threading.Monitor.Enter(GetLock());
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
 	internal static void ExitLock() {
-		System.Threading.Monitor.Exit(arr());
+		System.Threading.Monitor.Exit(GetLock());
 	}
 
 	[System.Security.SecurityCritical]
@@ -1673,10 +1674,10 @@ internal partial class Module1 {
 			// The list start is kept in encoded form and must be passed through DecodePointer
 			// before use. 256 bytes hold 32 function-pointer slots of 8 bytes each, matching the
 			// size stored next.
-			adi = (delegate*<void>*)(EncodePointer(memory.ToPointer()));
+			__onexitbegin_m = EncodePointer(memory.ToPointer());
 			// Begin and end start equal, meaning an empty exit list.
-			adm = adi;
-			adj = 32ul;
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32ul;
 			result = 1;
 		}
 		return result;
@@ -1692,7 +1693,7 @@ internal partial class Module1 {
 			System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
 			// Same layout as the process list: 256 bytes give 32 slots of 8 bytes, stored encoded,
 			// with begin equal to end for an empty list.
-			__onexitbegin_app_domain = (delegate*<void>*)(EncodePointer(memory.ToPointer()));
+			__onexitbegin_app_domain = EncodePointer(memory.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32ul;
 		}

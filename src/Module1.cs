@@ -6,18 +6,18 @@ internal partial class Module1 {
 
 	// Process-wide setup done.
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool acp;
+	internal static bool processInitialized;
 
 	// Native setup done.
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool acv;
+	internal static bool nativeInitialized;
 
 	// The C runtime was started by this module, so teardown runs _cexit.
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool acs;
+	internal static bool nativeRuntimeStarted;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool acn;
+	internal static bool nativeStartupComplete;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static b.Progress __scrt_current_native_startup_state;
@@ -29,13 +29,13 @@ internal partial class Module1 {
 	// The process exit list: begin and end, kept encoded, and its capacity. Like the app-domain list, the
 	// list is typed void*: Mono cannot load a pointer to a function pointer type.
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static unsafe void* adi;
+	internal static unsafe void* __onexitbegin_m;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static unsafe void* adm;
+	internal static unsafe void* __onexitend_m;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static ulong adj;
+	internal static ulong __exit_list_size_m;
 
 	static unsafe Module1() {
 		b.LanguageSupport languageSupport;
@@ -48,7 +48,7 @@ internal partial class Module1 {
 	}
 
 	[System.Security.SecurityCritical]
-	internal static unsafe void ara(b.LanguageSupport* c) {
+	internal static unsafe void RunInitializationStages(b.LanguageSupport* c) {
 		ResetInitialized();
 		ResetUnloadStarted();
 		ResetStartupFlag();
@@ -69,57 +69,57 @@ internal partial class Module1 {
 	}
 
 	[System.Security.SecurityCritical]
-	internal static void aqm() {
+	internal static void InitializeProcessAndNative() {
 		if (NeedsNativeInitialization()) {
 			thirdInitProgress = b.Progress.Started;
 			_initatexit_m();
-			acp = true;
+			processInitialized = true;
 			thirdInitProgress = b.Progress.Finished;
 			secondInitProgress = b.Progress.Started;
 			__scrt_current_native_startup_state = b.Progress.Finished;
-			acs = true;
-			acv = true;
-			acn = true;
+			nativeRuntimeStarted = true;
+			nativeInitialized = true;
+			nativeStartupComplete = true;
 			secondInitProgress = b.Progress.Finished;
 		}
 	}
 
 	// The module has process-wide work (its exit list) and native work (the C runtime) to set up.
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool aqi() {
+	internal static bool HasProcessWork() {
 		return true;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool aqj() {
+	internal static bool HasNativeWork() {
 		return true;
 	}
 
 	[System.Security.SecurityCritical]
-	internal static unsafe void ard() {
+	internal static unsafe void UninitializeDefaultDomain() {
 		UninitializeDefaultDomainCallback(null);
 	}
 
 	[System.Security.SecurityCritical]
-	internal static unsafe void arq(object value) {
+	internal static unsafe void AllocateLockHandle(object value) {
 		lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
 	}
 
 	[System.Security.SecurityCritical]
-	internal static object arr() {
+	internal static object GetLock() {
 		System.ValueType handle = GetLockHandle();
 		return (handle == null) ? null : ((System.Runtime.InteropServices.GCHandle)handle).Target;
 	}
 
 	[System.Security.SecurityCritical]
-	internal static unsafe void ars() {
+	internal static unsafe void FreeLockHandle() {
 		((System.Runtime.InteropServices.GCHandle)GetLockHandle()).Free();
 		lockHandle = null;
 	}
 
 	[System.Security.SecurityCritical]
 	internal static unsafe void _exit_callback() {
-		RunExitList(ref adi, ref adm, ref adj);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size_m);
 	}
 
 	[System.Security.SecurityCritical]

@@ -28,7 +28,7 @@ public class Child : System.MarshalByRefObject {
 	// The module's start and unload state in one line.
 	internal static unsafe string State() {
 		return "initialized=" + Module1.initialized + " acq=" + Module1.acq
-			+ " process list=" + List(Module1.adi, Module1.adm, Module1.adj)
+			+ " process list=" + List(Module1.__onexitbegin_m, Module1.__onexitend_m, Module1.__exit_list_size_m)
 			+ " app list=" + List(Module1.__onexitbegin_app_domain, Module1.__onexitend_app_domain, Module1.__exit_list_size_app_domain)
 			+ " lock=" + Module1.lockRefCount + "/" + Module1.HasLock();
 	}

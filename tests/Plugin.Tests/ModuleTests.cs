@@ -52,12 +52,12 @@ public class ModuleTests {
 	[Xunit.Fact]
 	public void ReleasingTheLastLockReferenceDropsTheLock() {
 		string result = Child.Run(() => {
-			object first = Module1.arr();
+			object first = Module1.GetLock();
 			Module1.TerminateLock();
 			Module1.TerminateLock();
 			bool dropped = !Module1.HasLock();
 			Module1.InitializeLock();
-			Child.Say(dropped + " " + (Module1.arr() != first) + " " + Module1.lockRefCount);
+			Child.Say(dropped + " " + (Module1.GetLock() != first) + " " + Module1.lockRefCount);
 		});
 		Xunit.Assert.Equal("True True 1", result);
 	}
