@@ -437,7 +437,7 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe void AddSymbolIfMissing(ATL.q* sSymbol, CStringArray* aSymbols) {
 		bool found = false;
-		for (int index = 0; index < agm(aSymbols); index++) {
+		for (int index = 0; index < StringArrayGetSize(aSymbols); index++) {
 			// Comparison goes through StringCompare, so it is exact and case-sensitive unless that
 			// compare says otherwise.
 			if (StringEquals(StringArrayGetAt(aSymbols, index), sSymbol)) {
@@ -446,7 +446,7 @@ internal partial class Module1 {
 			}
 		}
 		if (!(found)) {
-			agj(aSymbols, sSymbol);
+			StringArrayAdd(aSymbols, sSymbol);
 		}
 	}
 
@@ -464,7 +464,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe Element* GetElementAt(al* c, long nIndex) {
-		Element* result = afn(c, nIndex);
+		Element* result = ElementArrayElementAt(c, nIndex);
 		return result;
 	}
 
@@ -472,24 +472,24 @@ internal partial class Module1 {
 	/// Only the key is passed on; newValue is not used.
 	/// </summary>
 	internal static unsafe void SetFunction(aj* c, char* key, ElementFunction* newValue) {
-		aeu(c, key);
+		GetFunctionSlot(c, key);
 	}
 
 	internal static unsafe void DestroyCharAssoc(ai.CAssoc* c) {
-		aft((ai.CPair*)c);
+		DestroyCharPair((ai.CPair*)c);
 	}
 
 	internal static unsafe void DestroyFunctionAssoc(aj.CAssoc* c) {
-		afu((aj.CPair*)c);
+		DestroyFunctionPair((aj.CPair*)c);
 	}
 
 	internal static unsafe aj.CAssoc* ConstructFunctionAssoc(aj.CAssoc* c, char* key) {
-		afx((aj.CPair*)c, key);
+		ConstructFunctionPair((aj.CPair*)c, key);
 		return c;
 	}
 
 	internal static unsafe ai.CAssoc* ConstructCharAssoc(ai.CAssoc* c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char key) {
-		afy((ai.CPair*)c, key);
+		ConstructCharPair((ai.CPair*)c, key);
 		return c;
 	}
 
@@ -594,7 +594,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe ATL.q* StringArrayGetAt(CStringArray* c, long nIndex) {
-		ATL.q* result = agk(c, nIndex);
+		ATL.q* result = StringArrayElementAt(c, nIndex);
 		return result;
 	}
 
@@ -606,11 +606,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Writing through ahi's returned slot adds the key when it is missing, or overwrites an
+	/// Writing through GetValueSlot's slot adds the key when it is missing, or overwrites an
 	/// existing value.
 	/// </summary>
 	internal static unsafe void SetValue(bb* c, char* key, double newValue) {
-		(*(ahi(c, key))) = newValue;
+		(*(GetValueSlot(c, key))) = newValue;
 	}
 
 	internal static unsafe void DestroyValueAssoc(bb.CAssoc* c) {
@@ -670,11 +670,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Bit 0 of the flag decides whether the 24-byte block is also freed; with 0 only apu runs, as
-	/// done for deque slots that own no memory.
+	/// Bit 0 of the flag decides whether the 24-byte block is also freed; with 0 only DestructElement
+	/// runs, as done for deque slots that own no memory.
 	/// </summary>
 	internal static unsafe void* DeleteElement(Element* c, uint A_0) {
-		apu(c);
+		DestructElement(c);
 		if (((A_0 & 1u) != 0u)) {
 			delete((void*)c, 24ul);
 		}

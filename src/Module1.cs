@@ -144,6 +144,6 @@ internal partial class Module1 {
 	}
 
 	// An Element owns nothing beyond its 24 bytes.
-	internal static unsafe void apu(Element* c) {
+	internal static unsafe void DestructElement(Element* c) {
 	}
 }

@@ -34,25 +34,25 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe partial void StringArrayDestroy(CStringArray* p0) {
-		for (long index = 0L; index < agm(p0); index++) {
-			StringDestroy(agk(p0, index));
+		for (long index = 0L; index < StringArrayGetSize(p0); index++) {
+			StringDestroy(StringArrayElementAt(p0, index));
 		}
 		delete((void*)((long*)p0)[1]);
 	}
 
-	internal static unsafe long agm(CStringArray* c) {
+	internal static unsafe long StringArrayGetSize(CStringArray* c) {
 		return ((long*)c)[2];
 	}
 
-	internal static unsafe ATL.q* agk(CStringArray* c, long nIndex) {
+	internal static unsafe ATL.q* StringArrayElementAt(CStringArray* c, long nIndex) {
 		return (ATL.q*)((long*)c)[1] + nIndex;
 	}
 
-	internal static unsafe void agj(CStringArray* c, ATL.q* newElement) {
-		StringArraySetAtGrow(c, agm(c), newElement);
+	internal static unsafe void StringArrayAdd(CStringArray* c, ATL.q* newElement) {
+		StringArraySetAtGrow(c, StringArrayGetSize(c), newElement);
 	}
 
-	internal static unsafe Element* afn(al* c, long nIndex) {
+	internal static unsafe Element* ElementArrayElementAt(al* c, long nIndex) {
 		if ((nIndex < 0L) || (nIndex >= ((long*)c)[2])) {
 			AfxThrowInvalidArgException();
 		}
@@ -75,7 +75,7 @@ internal partial class Module1 {
 		return block;
 	}
 
-	internal static unsafe double* ahi(bb* c, char* key) {
+	internal static unsafe double* GetValueSlot(bb* c, char* key) {
 		bb.CAssoc* assoc = (bb.CAssoc*)GetStringAssoc((long*)c, key, sizeof(bb.CPair), sizeof(bb.CAssoc), out bool added);
 		if (added) {
 			ConstructValueAssoc(assoc, key);
@@ -83,7 +83,7 @@ internal partial class Module1 {
 		return (double*)((ATL.q*)assoc + 1);
 	}
 
-	internal static unsafe ElementFunction* aeu(aj* c, char* key) {
+	internal static unsafe ElementFunction* GetFunctionSlot(aj* c, char* key) {
 		aj.CAssoc* assoc = (aj.CAssoc*)GetStringAssoc((long*)c, key, sizeof(aj.CPair), sizeof(aj.CAssoc), out bool added);
 		if (added) {
 			ConstructFunctionAssoc(assoc, key);
@@ -126,23 +126,23 @@ internal partial class Module1 {
 		return newAssoc;
 	}
 
-	internal static unsafe aj.CPair* afx(aj.CPair* c, char* key) {
+	internal static unsafe aj.CPair* ConstructFunctionPair(aj.CPair* c, char* key) {
 		StringConstruct((ATL.q*)c, key);
 		ConstructElementFunction((ElementFunction*)((ATL.q*)c + 1));
 		return c;
 	}
 
-	internal static unsafe void afu(aj.CPair* c) {
+	internal static unsafe void DestroyFunctionPair(aj.CPair* c) {
 		DestroyElementFunction((ElementFunction*)((ATL.q*)c + 1));
 		StringDestroy((ATL.q*)c);
 	}
 
-	internal static unsafe ai.CPair* afy(ai.CPair* c, char key) {
+	internal static unsafe ai.CPair* ConstructCharPair(ai.CPair* c, char key) {
 		(*((char*)c)) = key;
 		return c;
 	}
 
-	internal static unsafe void aft(ai.CPair* c) {
+	internal static unsafe void DestroyCharPair(ai.CPair* c) {
 		DestroyElementOperator((ElementOperator*)((char*)c + 1));
 	}
 }

@@ -7,7 +7,7 @@ public class EvaluatorTests {
 			Module1.AddSymbolIfMissing(Native.CString(name), &symbols);
 		}
 		string names = "";
-		for (long index = 0L; index < Module1.agm(&symbols); index++) {
+		for (long index = 0L; index < Module1.StringArrayGetSize(&symbols); index++) {
 			names += new string(Module1.StringGetChars((ATL.ae*)Module1.StringArrayGetAt(&symbols, index)));
 		}
 		Xunit.Assert.Equal("xyX", names);
@@ -28,7 +28,7 @@ public class EvaluatorTests {
 		}
 		for (int index = 0; index < 10; index++) {
 			fixed (char* name = "v" + index) {
-				Xunit.Assert.Equal((index == 0) ? 2.5 : index, (*(Module1.ahi(values, name))));
+				Xunit.Assert.Equal((index == 0) ? 2.5 : index, (*(Module1.GetValueSlot(values, name))));
 			}
 		}
 		Xunit.Assert.Equal(10L, ((long*)values)[3]);
