@@ -781,19 +781,19 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void DestroyElementStack(std.dz* c) {
-		alf((std.ea*)c);
+		DestroyDeque((std.ea*)c);
 	}
 
 	internal static unsafe void PopElement(std.dz* c) {
-		ali((std.ea*)c);
+		DequePopBack((std.ea*)c);
 	}
 
 	internal static unsafe void PushElement(std.dz* c, Element* _Val) {
-		alj((std.ea*)c, _Val);
+		DequePushBack((std.ea*)c, _Val);
 	}
 
 	internal static unsafe Element* TopElement(std.dz* c) {
-		Element* result = alk((std.ea*)c);
+		Element* result = DequeBack((std.ea*)c);
 		return result;
 	}
 
@@ -805,7 +805,7 @@ internal partial class Module1 {
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe std.dz* CopyConstructElementStack(std.dz* c, std.dz* _Right) {
-		alm((std.ea*)c, (std.ea*)_Right);
+		CopyConstructDeque((std.ea*)c, (std.ea*)_Right);
 		return c;
 	}
 
@@ -818,8 +818,8 @@ internal partial class Module1 {
 	internal static unsafe bool IsDequeEmpty(std.ea* c) {
 		int empty = default;
 		
-		// The deque is empty when the 64-bit count at aly's returned address is zero.
-		if (((0L) == ((*((long*)(aly((std.eb*)c))))))) {
+		// The deque is empty when the 64-bit count that GetDequeSizePointer points at is zero.
+		if (((0L) == ((*((long*)(GetDequeSizePointer((std.eb*)c))))))) {
 			empty = 1;
 		} else {
 			empty = 0;
@@ -829,7 +829,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe std.ea* ConstructDeque(std.ea* c) {
-		amf((std.eb*)c);
+		ConstructDequeBase((std.eb*)c);
 		return c;
 	}
 
@@ -850,7 +850,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe Element* DereferenceIterator(std.ed* c) {
-		Element* result = amo((std.ee*)c);
+		Element* result = DereferenceIteratorBase((std.ee*)c);
 		return result;
 	}
 
@@ -882,13 +882,13 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe ulong GetBlockIndex(std.eb* c, ulong _Off) {
-		ulong result = amq(GetDequeValue(c), _Off);
+		ulong result = GetDequeValueBlockIndex(GetDequeValue(c), _Off);
 		return result;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe std.ed* CopyIterator(std.ed* c, std.ed* A_0) {
-		alr((std.ee*)c, (std.ee*)A_0);
+		ConstructIteratorBase((std.ee*)c, (std.ee*)A_0);
 		return c;
 	}
 
@@ -912,12 +912,12 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe std.ed* SubtractFromIterator(std.ed* c, long _Off) {
-		std.ed* result = anh(c, -_Off);
+		std.ed* result = AddToIterator(c, -_Off);
 		return result;
 	}
 
 	internal static unsafe std.ed* ConstructIterator(std.ed* c, ulong _Off, std._Container_base12* _Pdeque) {
-		alr((std.ee*)c, _Off, _Pdeque);
+		ConstructIteratorBase((std.ee*)c, _Off, _Pdeque);
 		return c;
 	}
 
@@ -927,7 +927,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void DeallocateMapBlock(std.ej* c, Element** _Ptr, ulong _Count) {
-		ajg((void*)_Ptr, _Count, 8ul);
+		DeallocateBlock((void*)_Ptr, _Count, 8ul);
 	}
 
 	internal static unsafe std.ek* InitializeElementAllocator(std.ek* c, std.ek* _Al) {
@@ -964,12 +964,12 @@ internal partial class Module1 {
 
 	internal static unsafe Element* AllocateElementBlock(std.ek* c, ulong _Count) {
 		// Each element block takes 24 bytes per element, the same size DeleteElement frees.
-		Element* result = ((Element*)(ajf(_Count, 24ul, true)));
+		Element* result = ((Element*)(AllocateBlock(_Count, 24ul, true)));
 		return result;
 	}
 
 	internal static unsafe void DeallocateElementBlock(std.ek* c, Element* _Ptr, ulong _Count) {
-		ajg((void*)_Ptr, _Count, 24ul);
+		DeallocateBlock((void*)_Ptr, _Count, 24ul);
 	}
 
 	internal static unsafe std._Container_proxy* AddressOfProxyValue(std._Container_proxy* _Val) {
@@ -983,7 +983,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void DeallocateProxyBlock(std.el* c, std._Container_proxy* _Ptr, ulong _Count) {
-		ajg((void*)_Ptr, _Count, 16ul);
+		DeallocateBlock((void*)_Ptr, _Count, 16ul);
 	}
 
 	internal static unsafe std.ef* AsDequeValue(std.ec* c) {
@@ -1002,7 +1002,7 @@ internal partial class Module1 {
 
 	internal static unsafe Element** AllocateMapBlock(std.ej* c, ulong _Count) {
 		// Map slots are 8-byte pointers; the count passed here counts pointers, not bytes.
-		Element** result = ((Element**)(ajf(_Count, 8ul, true)));
+		Element** result = ((Element**)(AllocateBlock(_Count, 8ul, true)));
 		return result;
 	}
 
@@ -1017,7 +1017,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe std._Container_proxy* AllocateProxyBlock(std.el* c, ulong _Count) {
-		std._Container_proxy* result = ((std._Container_proxy*)(ajf(_Count, 16ul, true)));
+		std._Container_proxy* result = ((std._Container_proxy*)(AllocateBlock(_Count, 16ul, true)));
 		return result;
 	}
 
@@ -1077,7 +1077,7 @@ internal partial class Module1 {
 
 	internal static unsafe std.ec* ConstructStorage(std.ec* c, std._Zero_then_variadic_args_t A_0) {
 		ConstructAllocator((std.eh*)c);
-		aoi((std.ef*)c);
+		ConstructDequeValue((std.ef*)c);
 		return c;
 	}
 
@@ -1113,7 +1113,7 @@ internal partial class Module1 {
 	internal static unsafe bool IteratorNotEquals(std.ee* c, std.ee* _Right) {
 		int different = default;
 		
-		if (!aok(c, _Right)) {
+		if (!IteratorEquals(c, _Right)) {
 			different = 1;
 		} else {
 			different = 0;
@@ -1161,7 +1161,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ConstructElementTraits(std.ek* _Al, Element* _Ptr, Element* p) {
-		aph(_Al, _Ptr, ForwardElement(p));
+		ConstructElementInPlace(_Al, _Ptr, ForwardElement(p));
 	}
 
 	internal static unsafe std.eh* ForwardAllocatorRef(std.eh* _Arg) {
@@ -1172,7 +1172,7 @@ internal partial class Module1 {
 
 	internal static unsafe std.ec* ConstructStorageWith(std.ec* c, std._One_then_variadic_args_t __unnamed000, std.eh* _Val1) {
 		CopyConstructAllocator((std.eh*)c, ForwardAllocatorRef(_Val1));
-		aoi((std.ef*)c);
+		ConstructDequeValue((std.ef*)c);
 		return c;
 	}
 
@@ -1219,7 +1219,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ConstructProxyTraits(std.el* _Al, std._Container_proxy* _Ptr, std._Container_proxy* c) {
-		apl(_Al, _Ptr, ForwardProxy(c));
+		ConstructProxyInPlace(_Al, _Ptr, ForwardProxy(c));
 	}
 
 	internal static unsafe std.eh* CopyConstructAllocator(std.eh* c, std.eh* _Right) {
@@ -1244,7 +1244,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe Element** CopyMapEntries(Element** _First, Element** _Last, Element** _Dest, std.eg* __unnamed003, std._Really_trivial_ptr_iterator_tag __unnamed004, std.dy __unnamed005) {
-		Element** result = apn(_First, _Last, _Dest);
+		Element** result = CopyMapRange(_First, _Last, _Dest);
 		return result;
 	}
 

@@ -3,15 +3,15 @@
 // a block of one Element; the map's size is a power of two and an offset's block index wraps round it.
 // An iterator (std.ed, std.ee) is the proxy, then the offset; the proxy points back at the deque.
 internal partial class Module1 {
-	internal static unsafe void amf(std.eb* c) {
+	internal static unsafe void ConstructDequeBase(std.eb* c) {
 		ConstructStorage((std.ec*)c, default);
 		AttachProxy(c);
 	}
 
-	internal static unsafe void alm(std.ea* c, std.ea* _Right) {
+	internal static unsafe void CopyConstructDeque(std.ea* c, std.ea* _Right) {
 		ConstructStorageWith((std.ec*)c, default, GetElementAllocator((std.eb*)_Right));
 		AttachProxy((std.eb*)c);
-		VisitElements(_Right, &alj, c);
+		VisitElements(_Right, &DequePushBack, c);
 	}
 
 	private static unsafe void AttachProxy(std.eb* c) {
@@ -23,7 +23,7 @@ internal partial class Module1 {
 		(*(GetProxyPointer(c))) = slot;
 	}
 
-	internal static unsafe void alf(std.ea* c) {
+	internal static unsafe void DestroyDeque(std.ea* c) {
 		ulong* deque = (ulong*)c;
 		std.eh* allocator = GetElementAllocator((std.eb*)c);
 		VisitElements(c, &DestroyDequeElement, c);
@@ -53,7 +53,7 @@ internal partial class Module1 {
 		std.ed end;
 		ConstructIterator(&position, deque[3], (std._Container_base12*)c);
 		ConstructIterator(&end, deque[3] + deque[4], (std._Container_base12*)c);
-		for (; IteratorNotEquals((std.ee*)&position, (std.ee*)&end); anh(&position, 1L)) {
+		for (; IteratorNotEquals((std.ee*)&position, (std.ee*)&end); AddToIterator(&position, 1L)) {
 			visit(target, DereferenceIterator(&position));
 		}
 		DestroyDequeIterator(&end);
@@ -64,7 +64,7 @@ internal partial class Module1 {
 		DestroyElement(GetElementAllocator((std.eb*)c), element);
 	}
 
-	internal static unsafe void alj(std.ea* c, Element* _Val) {
+	internal static unsafe void DequePushBack(std.ea* c, Element* _Val) {
 		ulong* deque = (ulong*)c;
 		if (deque[4] >= GetMaxSize(c)) {
 			System.IntPtr message = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("deque too long");
@@ -107,12 +107,12 @@ internal partial class Module1 {
 		deque[2] = grown;
 	}
 
-	internal static unsafe void ali(std.ea* c) {
-		DestroyDequeElement(c, alk(c));
+	internal static unsafe void DequePopBack(std.ea* c) {
+		DestroyDequeElement(c, DequeBack(c));
 		((ulong*)c)[4]--;
 	}
 
-	internal static unsafe Element* alk(std.ea* c) {
+	internal static unsafe Element* DequeBack(std.ea* c) {
 		ulong* deque = (ulong*)c;
 		std.ed end;
 		std.ed last;
@@ -124,66 +124,66 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static unsafe ulong* aly(std.eb* c) {
+	internal static unsafe ulong* GetDequeSizePointer(std.eb* c) {
 		return (ulong*)c + 4;
 	}
 
-	internal static unsafe Element* amo(std.ee* c) {
+	internal static unsafe Element* DereferenceIteratorBase(std.ee* c) {
 		std.ef* deque = (*((std.ef**)(*((std._Container_proxy**)c))));
-		return ((Element**)((ulong*)deque)[1])[amq(deque, ((ulong*)c)[1])];
+		return ((Element**)((ulong*)deque)[1])[GetDequeValueBlockIndex(deque, ((ulong*)c)[1])];
 	}
 
-	internal static unsafe ulong amq(std.ef* c, ulong _Off) {
+	internal static unsafe ulong GetDequeValueBlockIndex(std.ef* c, ulong _Off) {
 		return _Off & (((ulong*)c)[2] - 1ul);
 	}
 
-	internal static unsafe void alr(std.ee* c, std.ee* A_0) {
+	internal static unsafe void ConstructIteratorBase(std.ee* c, std.ee* A_0) {
 		((ulong*)c)[0] = ((ulong*)A_0)[0];
 		((ulong*)c)[1] = ((ulong*)A_0)[1];
 	}
 
-	internal static unsafe void alr(std.ee* c, ulong _Off, std._Container_base12* _Pdeque) {
+	internal static unsafe void ConstructIteratorBase(std.ee* c, ulong _Off, std._Container_base12* _Pdeque) {
 		((ulong*)c)[0] = 0ul;
 		((ulong*)c)[1] = _Off;
 		AdoptDeque(c, (std.ef*)_Pdeque);
 	}
 
-	internal static unsafe std.ed* anh(std.ed* c, long _Off) {
+	internal static unsafe std.ed* AddToIterator(std.ed* c, long _Off) {
 		((long*)c)[1] += _Off;
 		return c;
 	}
 
-	internal static unsafe void aoi(std.ef* c) {
+	internal static unsafe void ConstructDequeValue(std.ef* c) {
 		ConstructContainerBase((std._Container_base12*)c);
 		memset((ulong*)c + 1, 0, 32ul);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool aok(std.ee* c, std.ee* _Right) {
+	internal static unsafe bool IteratorEquals(std.ee* c, std.ee* _Right) {
 		CheckIteratorCompat(c, _Right);
 		return ((ulong*)c)[1] == ((ulong*)_Right)[1];
 	}
 
-	internal static unsafe void aph(std.ek* _Al, Element* _Ptr, Element* p) {
+	internal static unsafe void ConstructElementInPlace(std.ek* _Al, Element* _Ptr, Element* p) {
 		memcpy(@new((ulong)sizeof(Element), _Ptr), p, (ulong)sizeof(Element));
 	}
 
-	internal static unsafe void apl(std.el* _Al, std._Container_proxy* _Ptr, std._Container_proxy* c) {
+	internal static unsafe void ConstructProxyInPlace(std.el* _Al, std._Container_proxy* _Ptr, std._Container_proxy* c) {
 		memcpy(@new((ulong)sizeof(std._Container_proxy), _Ptr), c, (ulong)sizeof(std._Container_proxy));
 	}
 
 	// Copies a run of map entries; the runs may overlap.
-	internal static unsafe Element** apn(Element** _First, Element** _Last, Element** _Dest) {
+	internal static unsafe Element** CopyMapRange(Element** _First, Element** _Last, Element** _Dest) {
 		ulong count = (ulong)(_Last - _First);
 		memmove(_Dest, _First, count * 8ul);
 		return _Dest + count;
 	}
 
-	internal static unsafe void* ajf(ulong _Count, ulong _Sz, bool A_2) {
+	internal static unsafe void* AllocateBlock(ulong _Count, ulong _Sz, bool A_2) {
 		return @new(_Count * _Sz);
 	}
 
-	internal static unsafe void ajg(void* _Ptr, ulong _Count, ulong _Sz) {
+	internal static unsafe void DeallocateBlock(void* _Ptr, ulong _Count, ulong _Sz) {
 		delete(_Ptr);
 	}
 
