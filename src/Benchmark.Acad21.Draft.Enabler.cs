@@ -463,7 +463,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static unsafe Element* GetElementAt(al* c, long nIndex) {
+	internal static unsafe Element* GetElementAt(ElementArray* c, long nIndex) {
 		Element* result = ElementArrayElementAt(c, nIndex);
 		return result;
 	}

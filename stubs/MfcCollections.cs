@@ -52,7 +52,7 @@ internal partial class Module1 {
 		StringArraySetAtGrow(c, StringArrayGetSize(c), newElement);
 	}
 
-	internal static unsafe Element* ElementArrayElementAt(al* c, long nIndex) {
+	internal static unsafe Element* ElementArrayElementAt(ElementArray* c, long nIndex) {
 		if ((nIndex < 0L) || (nIndex >= ((long*)c)[2])) {
 			AfxThrowInvalidArgException();
 		}

@@ -127,9 +127,9 @@ public class EvaluatorTests {
 		Element* elements = Native.Elements(3);
 		long* list = stackalloc long[] { 0L, (long)elements, 3L, 3L, 0L };
 		for (int index = 0; index < 3; index++) {
-			Xunit.Assert.True(Module1.GetElementAt((al*)list, index) == elements + index);
+			Xunit.Assert.True(Module1.GetElementAt((ElementArray*)list, index) == elements + index);
 		}
-		Xunit.Assert.Throws<CInvalidArgException>(() => { Module1.GetElementAt((al*)list, -1L); });
-		Xunit.Assert.Throws<CInvalidArgException>(() => { Module1.GetElementAt((al*)list, 3L); });
+		Xunit.Assert.Throws<CInvalidArgException>(() => { Module1.GetElementAt((ElementArray*)list, -1L); });
+		Xunit.Assert.Throws<CInvalidArgException>(() => { Module1.GetElementAt((ElementArray*)list, 3L); });
 	}
 }
